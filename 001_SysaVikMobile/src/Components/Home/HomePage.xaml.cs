@@ -1,0 +1,42 @@
+using Ixravik.MobileSDK.Forms;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SysaVik.Mobile.Components.Home
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class HomePage : ContentPage, IView<HomePageViewModel>
+    {
+        public HomePage()
+        {
+            InitializeComponent();
+
+            this.AttachViewModel();
+        }
+
+        protected override async void OnAppearing()
+        {
+            base.OnAppearing();
+
+            await this.ExecuteSecureAsync(this.GetViewModel().OnPageAppearing);
+        }
+
+        private void OnNavigating(object sender, WebNavigatingEventArgs e)
+        {
+            var url = e.Url;
+
+            // Any URL containing "tel:" anywhere is treated as a phone link, not only ones that
+            // start with it.
+            if (url.Contains("tel:"))
+            {
+                // Cancelling stops the web view from navigating, so the page stays on screen while
+                // the dialer opens.
+                e.Cancel = true;
+                // Every "tel:" occurrence is removed, leaving the remainder as the number passed
+                // to the dialer.
+                PhoneDialer.Open(url.Replace("tel:", ""));
+            }
+        }
+    }
+}
