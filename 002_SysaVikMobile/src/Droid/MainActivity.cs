@@ -9,7 +9,7 @@ using Xamarin.Forms.Platform.Android;
 
 namespace SysaVik.Mobile.Droid
 {
-    [Activity(Label = "SysaVik", Icon = "@drawable/ic_launcher", Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.ScreenSize)]
+    [Activity(Label = "SysaVik", Icon = "@drawable/ic_launcher", Theme = "@style/MainTheme", ConfigurationChanges = ConfigChanges.ScreenSize, MainLauncher = true)]
     public class MainActivity : FormsAppCompatActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)
@@ -44,14 +44,15 @@ namespace SysaVik.Mobile.Droid
 
         private static void TaskSchedulerOnUnobservedTaskException(object sender, System.Threading.Tasks.UnobservedTaskExceptionEventArgs unobservedTaskExceptionEventArgs)
         {
-            // The wrapped exception is only created here and never rethrown or logged.
             var ex = new Exception("TaskSchedulerOnUnobservedTaskException", unobservedTaskExceptionEventArgs.Exception);
+            Console.WriteLine(ex);
         }
 
         private static void CurrentDomainOnUnhandledException(object sender, UnhandledExceptionEventArgs unhandledExceptionEventArgs)
         {
             // ExceptionObject may not be an Exception, in which case the inner exception is null.
             var ex = new Exception("CurrentDomainOnUnhandledException", unhandledExceptionEventArgs.ExceptionObject as Exception);
+            Console.WriteLine(ex);
         }
     }
 }

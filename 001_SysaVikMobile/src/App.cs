@@ -1,0 +1,13 @@
+using SysaVik.Mobile.Components.Home;
+using Xamarin.Forms;
+
+namespace SysaVik.Mobile
+{
+    public class App : Application
+    {
+        public App()
+        {
+            MainPage = new NavigationPage(new HomePage());
+        }
+    }
+}
