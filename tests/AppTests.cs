@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using Android.App;
+using Ixravik.MobileSDK.Forms;
 using SysaVik.Mobile.Components.Home;
 using SysaVik.Mobile.Droid;
 using Xamarin.Forms;
@@ -22,14 +24,29 @@ namespace SysaVik.Mobile.Tests
             _activity = Activity.Launch(typeof(MainActivity).Assembly);
         }
 
-        private Page OnScreen => ((NavigationPage)Application.Current.MainPage).CurrentPage;
+        private HomePage OnScreen => (HomePage)((NavigationPage)Application.Current.MainPage).CurrentPage;
 
         [Fact]
         public void StartsOnTheHomePageInTheMainTheme()
         {
-            Assert.IsType<HomePage>(OnScreen);
+            Assert.IsType<HomePage>(((NavigationPage)Application.Current.MainPage).CurrentPage);
             Assert.Equal(Resource.Style.MainTheme, _activity.Theme);
             Assert.Equal("#0796c6", _activity.Window.StatusBarColor.ToString());
+        }
+
+        [Fact]
+        public void HomePageShowsTheBundledSite()
+        {
+            var url = ((UrlWebViewSource)((WebView)OnScreen.Content).Source).Url;
+            Assert.Equal("file:///android_asset/Site/index.html", url);
+            Assert.True(File.Exists(Path.Combine(AppContext.BaseDirectory, url.Replace("file:///android_asset/", "Assets/"))));
+        }
+
+        [Fact]
+        public async Task WorkThatThrowsIsWrittenOutNotThrown()
+        {
+            await OnScreen.ExecuteSecureAsync(() => throw new InvalidOperationException("no site"));
+            Assert.Contains("no site", _output.ToString());
         }
     }
 }

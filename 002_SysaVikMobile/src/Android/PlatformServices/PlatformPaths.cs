@@ -1,4 +1,8 @@
+using SysaVik.Mobile.Android.PlatformServices;
 using SysaVik.Mobile.PlatformServices;
+using Xamarin.Forms;
+
+[assembly: Dependency(typeof(PlatformPaths))]
 
 namespace SysaVik.Mobile.Android.PlatformServices
 {
