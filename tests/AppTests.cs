@@ -48,5 +48,16 @@ namespace SysaVik.Mobile.Tests
             await OnScreen.ExecuteSecureAsync(() => throw new InvalidOperationException("no site"));
             Assert.Contains("no site", _output.ToString());
         }
+
+        [Theory]
+        [InlineData("tel:+4712345678", true, "Dialer opened with +4712345678")]
+        [InlineData("https://example.com/hotel:oslo", false, "")]
+        public void TappedLink(string url, bool staysOnPage, string dialer)
+        {
+            var tap = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, null, url);
+            ((WebView)OnScreen.Content).SendNavigating(tap);
+            Assert.Equal(staysOnPage, tap.Cancel);
+            Assert.Equal(dialer, _output.ToString().Trim());
+        }
     }
 }

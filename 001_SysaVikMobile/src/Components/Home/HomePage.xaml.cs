@@ -26,9 +26,8 @@ namespace SysaVik.Mobile.Components.Home
         {
             var url = e.Url;
 
-            // Any URL containing "tel:" anywhere is treated as a phone link, not only ones that
-            // start with it.
-            if (url.Contains("tel:"))
+            // Only a URL that starts with the tel: scheme is a phone link.
+            if (url.StartsWith("tel:"))
             {
                 // Cancelling stops the web view from navigating, so the page stays on screen while
                 // the dialer opens.
