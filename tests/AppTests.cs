@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Android.App;
+using Android.Views;
 using Ixravik.MobileSDK.Forms;
 using SysaVik.Mobile.Components.Home;
 using SysaVik.Mobile.Droid;
@@ -32,6 +33,7 @@ namespace SysaVik.Mobile.Tests
             Assert.IsType<HomePage>(((NavigationPage)Application.Current.MainPage).CurrentPage);
             Assert.Equal(Resource.Style.MainTheme, _activity.Theme);
             Assert.Equal("#0796c6", _activity.Window.StatusBarColor.ToString());
+            Assert.True(_activity.Window.Flags.HasFlag(WindowManagerFlags.DrawsSystemBarBackgrounds));
         }
 
         [Fact]
