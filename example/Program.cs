@@ -1,4 +1,4 @@
-// Plays Android's part: starts the app, then taps each link given on the command line.
+// Plays Android's part: starts the app, then taps each link given.
 using System;
 using Android.App;
 using SysaVik.Mobile.Droid;

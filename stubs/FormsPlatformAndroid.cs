@@ -40,7 +40,6 @@ namespace Xamarin.Forms.Platform.Android
         protected void LoadApplication(Application application)
         {
             Application.Current = application;
-            // The main page comes on screen.
             application.MainPage.SendAppearing();
         }
     }

@@ -26,7 +26,7 @@ namespace Android.App
         {
         }
 
-        // Creates the app's launcher activity and runs its OnCreate, as Android does at start.
+        // Starts the launcher activity, as Android does.
         public static Activity Launch(Assembly app)
         {
             var type = app.GetTypes().Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);

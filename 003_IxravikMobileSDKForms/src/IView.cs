@@ -1,8 +1,6 @@
 namespace Ixravik.MobileSDK.Forms
 {
-    /// <summary>
-    /// A page bound to a view model of type TViewModel.
-    /// </summary>
+    // A page bound to a view model of type TViewModel.
     public interface IView<TViewModel>
     {
     }

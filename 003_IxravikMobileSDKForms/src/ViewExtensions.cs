@@ -17,9 +17,7 @@ namespace Ixravik.MobileSDK.Forms
             return (TViewModel)((BindableObject)view).BindingContext;
         }
 
-        /// <summary>
-        /// Awaits the work, writing any exception that it throws to the console (the device log).
-        /// </summary>
+        // Awaits the work, writing any exception that it throws to the console (the device log).
         public static async Task ExecuteSecureAsync<TViewModel>(this IView<TViewModel> view, Func<Task> work)
         {
             try

@@ -1,6 +1,6 @@
 namespace SysaVik.Mobile.Droid
 {
-    // The ids that aapt gives the resources that the code reads.
+    // The ids that aapt gives these resources.
     public partial class Resource
     {
         public partial class Layout
