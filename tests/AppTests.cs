@@ -11,9 +11,7 @@ using Xunit;
 
 namespace SysaVik.Mobile.Tests
 {
-    /// <summary>
-    /// Each test starts the app through MainActivity, as Android does, with the console captured.
-    /// </summary>
+    // Each test starts the app as Android does, with the console captured.
     public class AppTests
     {
         private readonly StringWriter _output = new StringWriter();
@@ -30,7 +28,7 @@ namespace SysaVik.Mobile.Tests
         [Fact]
         public void StartsOnTheHomePageInTheMainTheme()
         {
-            Assert.IsType<HomePage>(((NavigationPage)Application.Current.MainPage).CurrentPage);
+            Assert.IsType<HomePage>(OnScreen);
             Assert.Equal(Resource.Style.MainTheme, _activity.Theme);
             Assert.Equal("#0796c6", _activity.Window.StatusBarColor.ToString());
             Assert.True(_activity.Window.Flags.HasFlag(WindowManagerFlags.DrawsSystemBarBackgrounds));
@@ -53,9 +51,11 @@ namespace SysaVik.Mobile.Tests
 
         [Theory]
         [InlineData("tel:+4712345678", true, "Dialer opened with +4712345678")]
+        [InlineData("tel:+4712345678", true, "No telephony", false)]
         [InlineData("https://example.com/hotel:oslo", false, "")]
-        public void TappedLink(string url, bool staysOnPage, string dialer)
+        public void TappedLink(string url, bool staysOnPage, string dialer, bool telephony = true)
         {
+            Xamarin.Essentials.PhoneDialer.IsSupported = telephony;
             var tap = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, null, url);
             ((WebView)OnScreen.Content).SendNavigating(tap);
             Assert.Equal(staysOnPage, tap.Cancel);

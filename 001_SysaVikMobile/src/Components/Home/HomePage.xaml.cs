@@ -1,3 +1,4 @@
+using System;
 using Ixravik.MobileSDK.Forms;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -34,7 +35,15 @@ namespace SysaVik.Mobile.Components.Home
                 e.Cancel = true;
                 // Every "tel:" occurrence is removed, leaving the remainder as the number passed
                 // to the dialer.
-                PhoneDialer.Open(url.Replace("tel:", ""));
+                try
+                {
+                    PhoneDialer.Open(url.Replace("tel:", ""));
+                }
+                catch (NotSupportedException ex)
+                {
+                    // A device without telephony has no dialer.
+                    Console.WriteLine(ex.Message);
+                }
             }
         }
     }
