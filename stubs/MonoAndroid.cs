@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android, the Android device's own types: only the members that the app calls.
+// Stand-in for Mono.Android, the Android device's types: only the members the app calls.
 using System;
 using System.Linq;
 using System.Reflection;
